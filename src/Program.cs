@@ -26,6 +26,11 @@ internal sealed class _SmallBasicProgram
 
 	private static Primitive height;
 
+	private static void Main()
+	{
+		_Main();
+	}
+
 	internal static void _Main()
 	{
 		global::Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();

@@ -1,0 +1,4 @@
+// Stand-in for the Small Basic library.
+namespace Microsoft.SmallBasic.Library;
+
+public delegate void SmallBasicCallback();

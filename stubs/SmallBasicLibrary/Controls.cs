@@ -4,6 +4,8 @@ using System.Windows.Forms;
 
 namespace Microsoft.SmallBasic.Library;
 
+public delegate void SmallBasicCallback();
+
 public static class Controls
 {
 	public static Primitive LastClickedButton { get; private set; }

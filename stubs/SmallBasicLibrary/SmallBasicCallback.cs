@@ -1,4 +1,0 @@
-// Stand-in for the Small Basic library.
-namespace Microsoft.SmallBasic.Library;
-
-public delegate void SmallBasicCallback();

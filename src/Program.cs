@@ -67,8 +67,8 @@ internal sealed class _SmallBasicProgram
 				image = global::Microsoft.SmallBasic.Library.ImageList.LoadImage(imagepath);
 				// The graphics window is resized to the image so the whole coin is drawn from the
 				// top-left corner without cropping or margins.
-				width = global::Microsoft.SmallBasic.Library.ImageList.GetWidthOfImage(imagepath);
-				height = global::Microsoft.SmallBasic.Library.ImageList.GetHeightOfImage(imagepath);
+				width = global::Microsoft.SmallBasic.Library.ImageList.GetWidthOfImage(image);
+				height = global::Microsoft.SmallBasic.Library.ImageList.GetHeightOfImage(image);
 				global::Microsoft.SmallBasic.Library.GraphicsWindow.Width = width;
 				global::Microsoft.SmallBasic.Library.GraphicsWindow.Height = height;
 				global::Microsoft.SmallBasic.Library.GraphicsWindow.DrawImage(image, 0.0, 0.0);
@@ -92,8 +92,8 @@ internal sealed class _SmallBasicProgram
 				global::Microsoft.SmallBasic.Library.TextWindow.WriteLine("The Coin shows Tails!");
 				imagepath = "http://i.ebayimg.com/t/One-Pound-Coin-Round-Mouse-Mat-British-Sterling-Money-Coin-Tails-Mouse-pad-/00/s/NjUzWDY1MA==/z/YlYAAMXQMTlRbmeu/$T2eC16R,!zcE9s4g3IvWBRbmeurd(w~~60_35.JPG";
 				image = global::Microsoft.SmallBasic.Library.ImageList.LoadImage(imagepath);
-				width = global::Microsoft.SmallBasic.Library.ImageList.GetWidthOfImage(imagepath);
-				height = global::Microsoft.SmallBasic.Library.ImageList.GetHeightOfImage(imagepath);
+				width = global::Microsoft.SmallBasic.Library.ImageList.GetWidthOfImage(image);
+				height = global::Microsoft.SmallBasic.Library.ImageList.GetHeightOfImage(image);
 				global::Microsoft.SmallBasic.Library.GraphicsWindow.Width = width;
 				global::Microsoft.SmallBasic.Library.GraphicsWindow.Height = height;
 				global::Microsoft.SmallBasic.Library.GraphicsWindow.DrawImage(image, 0.0, 0.0);

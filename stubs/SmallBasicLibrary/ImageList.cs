@@ -17,12 +17,12 @@ public static class ImageList
 		return name;
 	}
 
-	public static Primitive GetWidthOfImage(Primitive imageName) => Get(imageName).Width;
+	public static Primitive GetWidthOfImage(Primitive imageName) => Get(imageName)?.Width ?? 0;
 
-	public static Primitive GetHeightOfImage(Primitive imageName) => Get(imageName).Height;
+	public static Primitive GetHeightOfImage(Primitive imageName) => Get(imageName)?.Height ?? 0;
 
-	// The picture kept under that name, else the one that the name, as a path or URL, loads.
-	internal static Image Get(Primitive imageName) => images.TryGetValue(imageName.ToString(), out Image image) ? image : Load(imageName);
+	// The picture kept under that name, if any.
+	internal static Image Get(Primitive imageName) => images.TryGetValue(imageName.ToString(), out Image image) ? image : null;
 
 	private static Image Load(Primitive fileNameOrUrl) => Image.FromStream(new MemoryStream(new WebClient().DownloadData(fileNameOrUrl.ToString())));
 }

@@ -7,16 +7,16 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// The jobs, in the order that they need, share one run of the program, whose fields are static.
+// The tests, in the order that they need, share one run of the program, whose fields are static.
 [TestCaseOrderer("InDeclarationOrder", "Tests")]
-public sealed class JobTests
+public sealed class ProgramTests
 {
 	private static readonly StringWriter output = new() { NewLine = "\n" };
 	private static readonly AnonymousPipeServerStream keys = new();
 	private static readonly Thread program = new(_SmallBasicProgram._Main);
 	private static readonly Process host = Process.Start(new ProcessStartInfo("mono", "PictureHost.exe 0") { UseShellExecute = false, RedirectStandardOutput = true });
 
-	static JobTests()
+	static ProgramTests()
 	{
 		Environment.SetEnvironmentVariable("http_proxy", "http://" + host.StandardOutput.ReadLine().Split(' ')[2]);
 		Console.SetOut(output);

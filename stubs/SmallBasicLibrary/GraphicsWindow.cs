@@ -40,7 +40,7 @@ public static class GraphicsWindow
 	{
 		Window = new Form();
 		Window.Paint += (sender, e) => drawings.ForEach(draw => draw(e.Graphics));
-		IntPtr handle = Window.Handle;
+		_ = Window.Handle;
 	}
 
 	internal static void Run(Action action) => Window.Invoke(action);
